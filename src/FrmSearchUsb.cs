@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Threading;
 using System.Linq;
 using System.Windows.Forms;
-using Torvanix.App.CommunicationType.UsbHidDevice;
+using Torvanix.App.CommunicationType;
 using Torvanix.HidLibrary;
 
 namespace Torvanix.App
