@@ -118,7 +118,7 @@ namespace Torvanix.App
                     {
                         ModelItem item;
                         frmMain.M_ProjectItem.ModelSet.TryGetValue(frmMain.M_ModelItem.ModelItemName, out item);
-                        frmMain.M_ProjectItem.ModelSet.Add(string.Format("{0}", this.TxtFileName.Text), item);
+                        frmMain.M_ProjectItem.ModelSet.Add(string.Format("{0}", this.TxtFileName.Text), new ModelItem { ModelItemName = this.TxtFileName.Text, ModelValues = item.ModelValues.Select(m => (byte[])m.Clone()).ToArray() });
 
                         frmMain.ModelCopyName = this.TxtFileName.Text;
                         //关闭页面

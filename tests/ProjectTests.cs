@@ -135,6 +135,24 @@ namespace Torvanix.App.Tests
         }
 
         [Fact]
+        public void CopyModel_SelectsACopyOfItsOwn()
+        {
+            FrmMain main = NewMain();
+            CreateProject(main, "P1");
+            ModelDialog(main, "BtnNewModel", "A");
+            EditValue(main, 0, 0, "7");
+
+            ModelDialog(main, "BtnCopyModel", "C");
+            ModelItem copy = main.M_ModelItem;
+            EditValue(main, 0, 0, "9");
+
+            Assert.Same(main.M_ProjectItem.ModelSet["C"], copy);
+            Assert.Equal("C", copy.ModelItemName);
+            Assert.Equal(9, copy.ModelValues[0][0]);
+            Assert.Equal(7, main.M_ProjectItem.ModelSet["A"].ModelValues[0][0]);
+        }
+
+        [Fact]
         public void EditedValues_AreSaved_AndReadBackWhenTheProjectIsOpened()
         {
             FrmMain main = NewMain();
