@@ -279,6 +279,11 @@ namespace Torvanix.App
         {
             M_FrmLanguage = new FrmLanguage(this);
             M_FrmLanguage.ShowDialog(this);
+            // 更改语言后 Application.Exit 已关闭本窗体；在 Mono 下它没有结束主消息循环，进程在此结束
+            if (this.IsDisposed)
+            {
+                Environment.Exit(0);
+            }
         }
 
         private void BtnSearchUsb_Click(object sender, EventArgs e)

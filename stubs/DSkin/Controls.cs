@@ -143,7 +143,7 @@ namespace DSkin.Controls
 
         public DSkinTextBox()
         {
-            water.Click += (s, e) => Focus();
+            water.MouseDown += (s, e) => Focus();
             Controls.Add(water);
         }
 
@@ -224,8 +224,11 @@ namespace DSkin.Controls
     public class DSkinHotKey : Component, IMessageFilter
     {
         private const int WM_KEYDOWN = 0x100;
+        private const int WM_KEYUP = 0x101;
         private const int WM_SYSKEYDOWN = 0x104;
+        private const int WM_SYSKEYUP = 0x105;
         private bool enabled;
+        private bool keyDownTaken;
 
         public DSkinHotKey(IContainer container)
         {
@@ -251,13 +254,23 @@ namespace DSkin.Controls
 
         public bool PreFilterMessage(ref Message m)
         {
-            if ((m.Msg != WM_KEYDOWN && m.Msg != WM_SYSKEYDOWN) || ((Keys)(int)m.WParam & Keys.KeyCode) != Key)
+            if (((Keys)(int)m.WParam & Keys.KeyCode) != Key)
+                return false;
+            // The hot key takes the whole press: its key-up reaches no control either.
+            if (m.Msg == WM_KEYUP || m.Msg == WM_SYSKEYUP)
+            {
+                bool taken = keyDownTaken;
+                keyDownTaken = false;
+                return taken;
+            }
+            if (m.Msg != WM_KEYDOWN && m.Msg != WM_SYSKEYDOWN)
                 return false;
             Keys modifiers = (KeyModifier.HasFlag(KeyModifiers.Alt) ? Keys.Alt : Keys.None)
                 | (KeyModifier.HasFlag(KeyModifiers.Control) ? Keys.Control : Keys.None)
                 | (KeyModifier.HasFlag(KeyModifiers.Shift) ? Keys.Shift : Keys.None);
             if (Control.ModifierKeys != modifiers)
                 return false;
+            keyDownTaken = true;
             HotKeyTrigger?.Invoke(this, new HotKeyEventArgs());
             return true;
         }
