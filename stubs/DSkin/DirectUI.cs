@@ -14,9 +14,14 @@ namespace DSkin.DirectUI
     {
     }
 
-    /// <summary>A radio item: checking one unchecks the others in its list.</summary>
+    /// <summary>A radio item, as wide as its text: checking one unchecks the others in its list.</summary>
     public class DuiRadioButton : DuiBaseControl
     {
+        public DuiRadioButton()
+        {
+            AutoSize = true;
+        }
+
         public Point TextOffset { get; set; }
     }
 }
