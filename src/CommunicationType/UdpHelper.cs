@@ -16,7 +16,7 @@ namespace Torvanix.App.CommunicationType
         /// <summary>
         /// 等待应答的毫秒数
         /// </summary>
-        public int Timeout = 1000;
+        private const int Timeout = 1000;
 
         /// <summary>
         /// 选中设备的 MAC
