@@ -71,17 +71,17 @@ namespace Torvanix.App
         //模式1
         public static byte[] ReadyPlayModel(string ModelName)
         {
-            byte[] SendName = Encoding.Default.GetBytes(ModelName);
+            byte[] SendName = Encoding.GetEncoding(936).GetBytes(ModelName);
 
             // Names over 8 encoded bytes are cut to their first 4 characters, which is 8 bytes in
             // a two-byte code page.
             if (SendName.Length > 8)
             {
-                SendName = Encoding.Default.GetBytes(ModelName.Substring(0, 4));
+                SendName = Encoding.GetEncoding(936).GetBytes(ModelName.Substring(0, 4));
             }
             else
             {
-                SendName = Encoding.Default.GetBytes(ModelName);
+                SendName = Encoding.GetEncoding(936).GetBytes(ModelName);
             }
 
             byte[] bytes = new byte[MaxBuff];//模式序号为0
@@ -151,15 +151,15 @@ namespace Torvanix.App
 
         public static byte[] ReadyLoadModel(string ModelName, int ModelIndex)
         {
-            byte[] SendName = Encoding.Default.GetBytes(ModelName);
+            byte[] SendName = Encoding.GetEncoding(936).GetBytes(ModelName);
 
             if (SendName.Length > 8)
             {
-                SendName = Encoding.Default.GetBytes(ModelName.Substring(0, 4));
+                SendName = Encoding.GetEncoding(936).GetBytes(ModelName.Substring(0, 4));
             }
             else
             {
-                SendName = Encoding.Default.GetBytes(ModelName);
+                SendName = Encoding.GetEncoding(936).GetBytes(ModelName);
             }
 
             byte[] bytes = new byte[MaxBuff];//模式序号为0

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using DSkin.Controls;
@@ -80,6 +81,22 @@ namespace Torvanix.App.Tests
             Assert.Equal(FakeDevice.Mac, UdpHelper.Instance.DeviceMac);
             Assert.Equal(Chose.WIFI, main.LinkModel);
             Assert.Equal("已选择WIFI模式", Find<DSkinLabel>(main, "LabDeviceStatus").Text);
+        }
+
+        [Fact]
+        public void WifiSearch_InEnglish_ChoosingTheListedDeviceSelectsItsMac()
+        {
+            RunDevice();
+            I18N.DeserializeFromFile("Language/en-US.lang");
+            try
+            {
+                Search<FrmSearchWifi>(NewMain(), "BtnSearchWifi");
+                Assert.Equal(FakeDevice.Mac, UdpHelper.Instance.DeviceMac);
+            }
+            finally
+            {
+                I18N.DeserializeFromFile("Language/zh-CN.lang");
+            }
         }
 
         [Fact]
@@ -235,6 +252,15 @@ namespace Torvanix.App.Tests
             Assert.Equal(new byte[] { 8, 1, 2 }, value.Skip(5).Take(3));
             Assert.Equal(new byte[] { 4, 0, (byte)'a', (byte)'b', (byte)'c', (byte)'d', 0 }, play.Skip(5).Take(7));
             Assert.Null(Protocol_Usb.PlayModelValues(null));
+        }
+
+        [Fact]
+        public void NameFrames_CarryAThreeCharacterChineseNameInCodePage936()
+        {
+            byte[] name = Encoding.GetEncoding(936).GetBytes("早上好");
+
+            Assert.Equal(new byte[] { 6, 0 }.Concat(name), Protocol_Usb.ReadyLoadModel("早上好", 0).Skip(5).Take(8));
+            Assert.Equal(new byte[] { 6, 0 }.Concat(name), Protocol_Usb.ReadyPlayModel("早上好").Skip(5).Take(8));
         }
     }
 }

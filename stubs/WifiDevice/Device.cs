@@ -5,6 +5,7 @@
 //
 // A frame it takes is 64 bytes: 0x55 0xAA, the frame type in byte 2, and in byte 63 the low byte of
 // the sum of bytes 0 to 62 (Protocol_Usb, Protocol_Wifi).
+// Mode names are read in code page 936, as Protocol_Usb writes them.
 // Its reply is 64 bytes:
 //   to a search (type 0x00): byte 0 0x88, byte 2 0x17, bytes 4 to 15 the MAC as 12 characters;
 //   to any other frame: byte 0 the reply code (DeviceRetureStaus), the success code of that frame's
@@ -86,7 +87,7 @@ namespace Torvanix.WifiDevice
                 case 0x01 when frame[3] == 0x01:
                     if (valid)
                     {
-                        ModelName = Encoding.Default.GetString(frame, 7, frame[5]);
+                        ModelName = Encoding.GetEncoding(936).GetString(frame, 7, frame[5]);
                         ModelIndex = frame[6];
                         Periods.Clear();
                         Print($"mode {ModelName}, index {ModelIndex}");
@@ -118,7 +119,7 @@ namespace Torvanix.WifiDevice
                 case 0x06 when frame[3] == 0x01:
                     if (valid)
                     {
-                        Print($"play mode {Encoding.Default.GetString(frame, 7, frame[5])}");
+                        Print($"play mode {Encoding.GetEncoding(936).GetString(frame, 7, frame[5])}");
                     }
                     return Code(reply, valid, DeviceRetureStaus.PLAY_MODEL_NAME_SUCCESS, DeviceRetureStaus.PLAY_MODEL_NAME_FAIL);
                 case 0x06:
