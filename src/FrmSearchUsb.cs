@@ -54,10 +54,11 @@ namespace Torvanix.App
             Thread.Sleep(100);
 
             // UI controls are only touched on the UI thread; this runs on a thread-pool thread, so
-            // the list is filled through Invoke.
-            if (this.InvokeRequired)
+            // the list is filled through the main window's Invoke, whose handle exists even when
+            // this dialog's does not yet.
+            if (frmMain.InvokeRequired)
             {
-                this.Invoke(new Action(() =>
+                frmMain.Invoke(new Action(() =>
                 {
                     int Count = 0;
                     UsbHidDevice.GetUsbHidDevice.ListHidDevice.ForEach(m =>

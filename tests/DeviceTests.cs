@@ -137,6 +137,15 @@ namespace Torvanix.App.Tests
         }
 
         [Fact]
+        public void UsbSearch_EndsWhenTheDialogGetsItsWindowOnlyAfterTheEnumeration()
+        {
+            using (FrmSearchUsb search = new FrmSearchUsb(NewMain()))
+            {
+                Assert.True(Pump(() => Find<DSkinButton>(search, "B_SearchAgain").Enabled));
+            }
+        }
+
+        [Fact]
         public void Download_SendsTheModeItsIndexAndItsPeriods_AndEndsInSuccess()
         {
             RunDevice();
