@@ -116,6 +116,8 @@ namespace Torvanix.App
         {
             //获取名称
             frmMain.M_ProjectItem.ProjectName = TxtFileName.Text;
+            //获取路径,手动输入的路径也生效
+            frmMain.M_ProjectItem.ProjectPath = TxtFilePath.Text;
             //创建成功！
             if( frmMain.M_ProjectItem.Save( true ) )
             {
@@ -124,8 +126,8 @@ namespace Torvanix.App
             //创建失败,文件中已经包含该项目，询问是否要覆盖！
             else if (FrmMessage.Show(I18N._("文件中已存在该命名的项目，是否覆盖它！"), I18N._("提示"), true) == DialogResult.OK)
             {
-                frmMain.M_ProjectItem.Save(false);
-                frmMain.SetToolTip(I18N._("新建项目成功！"), 1000);
+                if (frmMain.M_ProjectItem.Save(false))
+                    frmMain.SetToolTip(I18N._("新建项目成功！"), 1000);
             }
             //取消
             else

@@ -60,40 +60,37 @@ namespace Torvanix.App
             // A null result means no device answered.
             var data = ((DeleteSearch)((AsyncResult)result).AsyncDelegate).EndInvoke(result);
             //has find device
-            if (data != null)
+            // Only a reply with 0x88 in byte 0 and 0x17 in byte 2 is listed; any other reply ends
+            // the search the same way as no reply.
+            if (data != null && data[0] == 0x88 && data[2] == 0x17)
             {
-                // Only a reply with 0x88 in byte 0 and 0x17 in byte 2 is listed. Any other reply
-                // adds nothing.
-                if (data[0] == 0x88 && data[2] == 0x17)
+                byte[] macByte = new byte[12];
+                // Bytes 4 to 15 of the reply hold the MAC as 12 characters of text in the
+                // system code page.
+                Array.Copy(data, 4, macByte, 0, 12);
+
+                var macStr = Encoding.Default.GetString(macByte);
+
+                // Controls may only be touched on the UI thread, so the update is marshalled
+                // through the main form.
+                frmMain.Invoke(new Action(() =>
                 {
-                    byte[] macByte = new byte[12];
-                    // Bytes 4 to 15 of the reply hold the MAC as 12 characters of text in the
-                    // system code page.
-                    Array.Copy(data, 4, macByte, 0, 12);
+                    p_Loading.Visible = false;
+                    //This StringForamt can't I18N
+                    B_SelectOK.Enabled = true;
+                    B_SearchAgain.Enabled = true;
 
-                    var macStr = Encoding.Default.GetString(macByte);
-
-                    // Controls may only be touched on the UI thread, so the update is marshalled
-                    // through the main form.
-                    frmMain.Invoke(new Action(() =>
-                    {
-                        p_Loading.Visible = false;
-                        //This StringForamt can't I18N
-                        B_SelectOK.Enabled = true;
-                        B_SearchAgain.Enabled = true;
-
-                        // Item text is "<label>-<mac>". DuiRadioButton_Changed takes the part
-                        // after the first '-', so the translated label must not contain '-'.
-                        var dui = DuiRadioButtonItem(I18N._("WIFI名称") + string.Format("-{0}", macStr)) as DuiRadioButton;
-                        DeivesList.Items.Add(dui);
-                    }));
-                }
+                    // Item text is "<label>-<mac>". DuiRadioButton_Changed takes the part
+                    // after the first '-', so the translated label must not contain '-'.
+                    var dui = DuiRadioButtonItem(I18N._("WIFI名称") + string.Format("-{0}", macStr)) as DuiRadioButton;
+                    DeivesList.Items.Add(dui);
+                }));
             }
             else
             {
                 frmMain.Invoke(new Action(() =>
                 {
-                    // With no reply, the buttons are re-enabled only while the list is still
+                    // With no listed reply, the buttons are re-enabled only while the list is still
                     // empty.
                     if (DeivesList.Items.Count == 0)
                     {
@@ -131,6 +128,8 @@ namespace Torvanix.App
         private void B_SearchAgain_Click(object sender, EventArgs e)
         {
             DeivesList.Items.Clear();
+            // A choice from the earlier list is dropped with it.
+            ThisDeviceMac = string.Empty;
             p_Loading.Visible = true;
             B_SelectOK.Enabled = false;
             B_SearchAgain.Enabled = false;

@@ -19,7 +19,9 @@ namespace Torvanix.App
         /// </summary>
         public static byte[] TimeSynchronization()
         {
-            int year = DateTime.Now.Year;
+            // One reading of the clock, so all the fields come from the same instant.
+            DateTime now = DateTime.Now;
+            int year = now.Year;
             int index = 0;
 
             byte[] bytes = new byte[MaxBuff];
@@ -34,11 +36,11 @@ namespace Torvanix.App
             // The year is sent high byte first, in bytes 6 and 7.
             bytes[index++] = (byte)((year >> 8) & 0xFF);
             bytes[index++] = (byte)(year & 0xFF);
-            bytes[index++] = (byte)(DateTime.Now.Month & 0xFF);
-            bytes[index++] = (byte)(DateTime.Now.Day & 0xFF);
-            bytes[index++] = (byte)(DateTime.Now.Hour & 0xFF);
-            bytes[index++] = (byte)(DateTime.Now.Minute & 0xFF);
-            bytes[index++] = (byte)(DateTime.Now.Second & 0xFF);
+            bytes[index++] = (byte)(now.Month & 0xFF);
+            bytes[index++] = (byte)(now.Day & 0xFF);
+            bytes[index++] = (byte)(now.Hour & 0xFF);
+            bytes[index++] = (byte)(now.Minute & 0xFF);
+            bytes[index++] = (byte)(now.Second & 0xFF);
             // Sums bytes 0 to 12, exactly the 13 bytes written. Byte addition wraps modulo 256, so
             // the mask below changes nothing.
             for (int i = 0; i < 13; i++)

@@ -99,12 +99,18 @@ namespace Torvanix.App.Tests
             Assert.Equal("Deutsch", added.Last().Text);
             Assert.Equal("Language/de.lang", LanguageSet.Intance.Open().ListLanguage.Last().Path);
 
+            // Deleting the checked entry also drops the choice, so OK saves nothing.
+            Func<string> told = AnswerMessage(DialogResult.Cancel);
             List<RadioButton> deleted = ShowLanguages(main, (f, items) =>
             {
+                items[2].Checked = true;
                 Find<DSkinTextBox>(f, "TxtLanguageName").Text = "Deutsch";
                 Click(f, "dSkinButton2");
+                Click(f, "B_SelectOK");
             });
             Assert.Equal(new[] { "中文", "英语" }, deleted.Select(r => r.Text));
+            Assert.Equal("未选择语言", told());
+            Assert.Equal(0, LanguageSet.Intance.Open().SelectIndex);
             Assert.Equal(2, LanguageSet.Intance.Open().ListLanguage.Count);
         }
 

@@ -11,11 +11,13 @@ namespace Torvanix.App.Tests
 {
     public class ProjectTests
     {
-        private static void CreateProject(FrmMain main, string name)
+        private static void CreateProject(FrmMain main, string name, string typedPath = null)
         {
             WhenShown<FrmCreateProject>(f =>
             {
                 Find<DSkinTextBox>(f, "TxtFileName").Text = name;
+                if (typedPath != null)
+                    Find<DSkinTextBox>(f, "TxtFilePath").Text = typedPath;
                 Click(f, "BtnOk");
             });
             Click(main, "BtnNewProject");
@@ -56,10 +58,11 @@ namespace Torvanix.App.Tests
         public void NewProject_WritesTheProjectFile()
         {
             FrmMain main = NewMain();
-            CreateProject(main, "P1");
+            string typed = NewFolder();
+            CreateProject(main, "P1", typed);
 
             Assert.Equal("P1", main.M_ProjectItem.ProjectName);
-            Assert.True(File.Exists(Path.Combine(main.M_ProjectItem.ProjectPath, "P1" + ProjectItem.Extension)));
+            Assert.True(File.Exists(Path.Combine(typed, "P1" + ProjectItem.Extension)));
             Assert.Equal("新建项目成功！", Find<DSkinLabel>(main, "LabToolTip").Text);
         }
 

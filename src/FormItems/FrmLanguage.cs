@@ -205,6 +205,9 @@ namespace Torvanix.App.FormItems
                     }
 
                     this.HideLanguage.Visible = false;
+                    // The rebuilt list has nothing checked, so the form's choice is dropped too;
+                    // kept, it would name another entry or one past the end.
+                    this.SelectIndex = -1;
                     // Removing the chosen entry or one before it shifts indices. For example, with
                     // index 2 chosen, removing index 1 would point at a different language, so the
                     // choice falls back to the first entry.
