@@ -134,7 +134,7 @@ namespace Torvanix.App
         /// <summary>
         /// USB 设备发来的应答
         /// </summary>
-        public void OnRevices(byte[] data)
+        public void OnReceived(byte[] data)
         {
             ReplyData = data;
             ReplyEvent.Set();
@@ -413,7 +413,7 @@ namespace Torvanix.App
         }
 
         /// <summary>
-        /// 发送一帧并等待应答：USB 的应答由 OnRevices 收到，WIFI 的应答由 UdpHelper 返回。
+        /// 发送一帧并等待应答：USB 的应答由 OnReceived 收到，WIFI 的应答由 UdpHelper 返回。
         /// 应答第 0 字节是设备返回码；不是成功码或没有应答时提示并返回 false。
         /// </summary>
         private bool SendFrame(Ins ins, byte[] frame, DeviceRetureStaus success)

@@ -9,7 +9,7 @@ namespace Torvanix.App
 
         private DSkin.Controls.DSkinPanel PanelTitle;
         private DSkin.Controls.DSkinLabel TitleLabel;
-        private DSkin.Controls.DSkinListBox DeivesList;
+        private DSkin.Controls.DSkinListBox DevicesList;
         private DSkin.Controls.DSkinButton B_SearchAgain;
         private DSkin.Controls.DSkinButton B_SelectOK;
         private DSkin.Controls.DSkinButton B_Cancel;
@@ -38,13 +38,13 @@ namespace Torvanix.App
         {
             this.PanelTitle = new DSkin.Controls.DSkinPanel();
             this.TitleLabel = new DSkin.Controls.DSkinLabel();
-            this.DeivesList = new DSkin.Controls.DSkinListBox();
+            this.DevicesList = new DSkin.Controls.DSkinListBox();
             this.B_SearchAgain = new DSkin.Controls.DSkinButton();
             this.B_SelectOK = new DSkin.Controls.DSkinButton();
             this.B_Cancel = new DSkin.Controls.DSkinButton();
             this.p_Loading = new DSkin.Controls.DSkinProgressIndicator();
             this.PanelTitle.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.DeivesList)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.DevicesList)).BeginInit();
             this.SuspendLayout();
             // 
             // PanelTitle
@@ -75,21 +75,21 @@ namespace Torvanix.App
             this.TitleLabel.Text = "时间控制器>搜索USB设备";
             this.TitleLabel.TextEffect = DSkin.DirectUI.TextEffects.Glow;
             // 
-            // DeivesList
+            // DevicesList
             // 
-            this.DeivesList.BackColor = System.Drawing.Color.Transparent;
-            this.DeivesList.Borders.AllColor = System.Drawing.Color.Silver;
-            this.DeivesList.Borders.BottomColor = System.Drawing.Color.Silver;
-            this.DeivesList.Borders.LeftColor = System.Drawing.Color.Silver;
-            this.DeivesList.Borders.RightColor = System.Drawing.Color.Silver;
-            this.DeivesList.Borders.TopColor = System.Drawing.Color.Silver;
-            this.DeivesList.Location = new System.Drawing.Point(28, 79);
-            this.DeivesList.Name = "DeivesList";
-            this.DeivesList.ScrollBarWidth = 12;
-            this.DeivesList.Size = new System.Drawing.Size(580, 368);
-            this.DeivesList.TabIndex = 2;
-            this.DeivesList.Text = "dSkinListBox1";
-            this.DeivesList.Value = 0D;
+            this.DevicesList.BackColor = System.Drawing.Color.Transparent;
+            this.DevicesList.Borders.AllColor = System.Drawing.Color.Silver;
+            this.DevicesList.Borders.BottomColor = System.Drawing.Color.Silver;
+            this.DevicesList.Borders.LeftColor = System.Drawing.Color.Silver;
+            this.DevicesList.Borders.RightColor = System.Drawing.Color.Silver;
+            this.DevicesList.Borders.TopColor = System.Drawing.Color.Silver;
+            this.DevicesList.Location = new System.Drawing.Point(28, 79);
+            this.DevicesList.Name = "DevicesList";
+            this.DevicesList.ScrollBarWidth = 12;
+            this.DevicesList.Size = new System.Drawing.Size(580, 368);
+            this.DevicesList.TabIndex = 2;
+            this.DevicesList.Text = "dSkinListBox1";
+            this.DevicesList.Value = 0D;
             // 
             // B_SearchAgain
             // 
@@ -208,7 +208,7 @@ namespace Torvanix.App
             this.Controls.Add(this.B_Cancel);
             this.Controls.Add(this.B_SelectOK);
             this.Controls.Add(this.B_SearchAgain);
-            this.Controls.Add(this.DeivesList);
+            this.Controls.Add(this.DevicesList);
             this.Controls.Add(this.PanelTitle);
             this.DoubleClickMaximized = false;
             this.DragChangeBackImage = false;
@@ -241,7 +241,7 @@ namespace Torvanix.App
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmSearchUsb_FormClosing);
             this.PanelTitle.ResumeLayout(false);
             this.PanelTitle.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.DeivesList)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.DevicesList)).EndInit();
             this.ResumeLayout(false);
 
         }

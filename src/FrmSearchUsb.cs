@@ -67,11 +67,11 @@ namespace Torvanix.App
                         // Count starts at 0 and follows list order, so the first device gets Tag
                         // 0, the second Tag 1, and so on.
                         DuiRadioButton.Tag = Count++;
-                        DeivesList.Items.Add(DuiRadioButton);
+                        DevicesList.Items.Add(DuiRadioButton);
                     });
                     // DataSource is set to the same list the radio buttons were numbered from,
                     // which the Tag lookup relies on.
-                    DeivesList.DataSource = UsbHidDevice.GetUsbHidDevice.ListHidDevice;
+                    DevicesList.DataSource = UsbHidDevice.GetUsbHidDevice.ListHidDevice;
                     ControlState(false);
                 }));
             }
@@ -101,7 +101,7 @@ namespace Torvanix.App
         {
             // The Tag is the item's position in the enumerated list, so it indexes the DataSource
             // list directly; both come from the same list in SearchDevices.
-            ThisSelectHidDevice = (DeivesList.DataSource as List<InterfaceDetails>)[(int)(sender as DSkin.DirectUI.DuiRadioButton).Tag];
+            ThisSelectHidDevice = (DevicesList.DataSource as List<InterfaceDetails>)[(int)(sender as DSkin.DirectUI.DuiRadioButton).Tag];
         }
 
         /// <summary>
@@ -109,7 +109,7 @@ namespace Torvanix.App
         /// </summary>
         private void B_SearchAgain_Click(object sender, EventArgs e)
         {
-            DeivesList.Items.Clear();
+            DevicesList.Items.Clear();
 
             ThreadPool.QueueUserWorkItem((o) => { SearchDevices(); });
 
@@ -150,7 +150,7 @@ namespace Torvanix.App
                     UsbHidDevice.GetUsbHidDevice.GetHIDDevice.Close();
                     UsbHidDevice.GetUsbHidDevice.GetHIDDevice.OnConnection -= frmMain.Device_Inserted;
                     UsbHidDevice.GetUsbHidDevice.GetHIDDevice.OnDisconnect -= frmMain.Device_Removed;
-                    UsbHidDevice.GetUsbHidDevice.GetHIDDevice.OnDeviceReceived -= frmMain.OnRevices;
+                    UsbHidDevice.GetUsbHidDevice.GetHIDDevice.OnDeviceReceived -= frmMain.OnReceived;
                 }
 
                 // GetHIDDevice is cleared before SelectHidDevice is replaced, and is read again
@@ -168,9 +168,9 @@ namespace Torvanix.App
 
                 UsbHidDevice.GetUsbHidDevice.GetHIDDevice.OnConnection += frmMain.Device_Inserted;
                 UsbHidDevice.GetUsbHidDevice.GetHIDDevice.OnDisconnect += frmMain.Device_Removed;
-                UsbHidDevice.GetUsbHidDevice.GetHIDDevice.OnDeviceReceived += frmMain.OnRevices;
+                UsbHidDevice.GetUsbHidDevice.GetHIDDevice.OnDeviceReceived += frmMain.OnReceived;
 
-                UsbHidDevice.GetUsbHidDevice.GetHIDDevice.Intance(UsbHidDevice.GetUsbHidDevice.GetHIDDevice);
+                UsbHidDevice.GetUsbHidDevice.GetHIDDevice.Instance(UsbHidDevice.GetUsbHidDevice.GetHIDDevice);
 
                 frmMain.LinkModel = Chose.USB;
 

@@ -26,7 +26,7 @@ namespace Torvanix.App
         private DSkinButton B_Cancel;
         private DSkinButton B_SelectOK;
         private DSkinButton B_SearchAgain;
-        private DSkinListBox DeivesList;
+        private DSkinListBox DevicesList;
         private string ThisDeviceMac = string.Empty;
 
         public FrmSearchWifi(FrmMain _frmMain)
@@ -46,19 +46,19 @@ namespace Torvanix.App
          
         }
 
-        private delegate byte[] DeleteSearch(byte[] data);
+        private delegate byte[] SearchDelegate(byte[] data);
         private void SearchWifiDevice()
         {
-            var deleteSearch = new DeleteSearch(UdpHelper.Instance.SendBroadcast);
+            var searchDelegate = new SearchDelegate(UdpHelper.Instance.SendBroadcast);
             // The broadcast runs on a thread-pool thread through BeginInvoke, so the window stays
             // responsive. CallBackSearch also runs on that pool thread.
-            var result = deleteSearch.BeginInvoke(Protocol_Wifi.SearchDevice(), CallBackSearch, null);
+            var result = searchDelegate.BeginInvoke(Protocol_Wifi.SearchDevice(), CallBackSearch, null);
         }
 
         private void CallBackSearch(IAsyncResult result)
         {
             // A null result means no device answered.
-            var data = ((DeleteSearch)((AsyncResult)result).AsyncDelegate).EndInvoke(result);
+            var data = ((SearchDelegate)((AsyncResult)result).AsyncDelegate).EndInvoke(result);
             //has find device
             // Only a reply with 0x88 in byte 0 and 0x17 in byte 2 is listed; any other reply ends
             // the search the same way as no reply.
@@ -83,7 +83,7 @@ namespace Torvanix.App
                     // Item text is "<label>-<mac>". DuiRadioButton_Changed takes the part
                     // after the first '-', so the translated label must not contain '-'.
                     var dui = DuiRadioButtonItem(I18N._("WIFI名称") + string.Format("-{0}", macStr)) as DuiRadioButton;
-                    DeivesList.Items.Add(dui);
+                    DevicesList.Items.Add(dui);
                 }));
             }
             else
@@ -92,7 +92,7 @@ namespace Torvanix.App
                 {
                     // With no listed reply, the buttons are re-enabled only while the list is still
                     // empty.
-                    if (DeivesList.Items.Count == 0)
+                    if (DevicesList.Items.Count == 0)
                     {
                         B_SelectOK.Enabled = true;
                         B_SearchAgain.Enabled = true;
@@ -127,7 +127,7 @@ namespace Torvanix.App
 
         private void B_SearchAgain_Click(object sender, EventArgs e)
         {
-            DeivesList.Items.Clear();
+            DevicesList.Items.Clear();
             // A choice from the earlier list is dropped with it.
             ThisDeviceMac = string.Empty;
             p_Loading.Visible = true;
@@ -157,7 +157,7 @@ namespace Torvanix.App
 
                 UsbHidDevice.GetUsbHidDevice.GetHIDDevice.OnConnection -= new EventHandler(frmMain.Device_Inserted);
                 UsbHidDevice.GetUsbHidDevice.GetHIDDevice.OnDisconnect -= new EventHandler(frmMain.Device_Removed);
-                UsbHidDevice.GetUsbHidDevice.GetHIDDevice.OnDeviceReceived -= new HIDDevice.DeleReceivedEvent(frmMain.OnRevices);
+                UsbHidDevice.GetUsbHidDevice.GetHIDDevice.OnDeviceReceived -= new HIDDevice.DeleReceivedEvent(frmMain.OnReceived);
             }
 
             frmMain.SetDeviceStatus(I18N._("已选择WIFI模式"));
@@ -193,9 +193,9 @@ namespace Torvanix.App
             this.B_Cancel = new DSkinButton();
             this.B_SelectOK = new DSkinButton();
             this.B_SearchAgain = new DSkinButton();
-            this.DeivesList = new DSkinListBox();
+            this.DevicesList = new DSkinListBox();
             this.PanelTitle.SuspendLayout();
-            ((ISupportInitialize)(this.DeivesList)).BeginInit();
+            ((ISupportInitialize)(this.DevicesList)).BeginInit();
             this.SuspendLayout();
             // 
             // PanelTitle
@@ -322,21 +322,21 @@ namespace Torvanix.App
             this.B_SearchAgain.TextPadding = 0;
             this.B_SearchAgain.Click += new EventHandler(this.B_SearchAgain_Click);
             // 
-            // DeivesList
+            // DevicesList
             // 
-            this.DeivesList.BackColor = Color.Transparent;
-            this.DeivesList.Borders.AllColor = Color.Silver;
-            this.DeivesList.Borders.BottomColor = Color.Silver;
-            this.DeivesList.Borders.LeftColor = Color.Silver;
-            this.DeivesList.Borders.RightColor = Color.Silver;
-            this.DeivesList.Borders.TopColor = Color.Silver;
-            this.DeivesList.Location = new Point(33, 79);
-            this.DeivesList.Name = "DeivesList";
-            this.DeivesList.ScrollBarWidth = 12;
-            this.DeivesList.Size = new Size(580, 368);
-            this.DeivesList.TabIndex = 7;
-            this.DeivesList.Text = "dSkinListBox1";
-            this.DeivesList.Value = 0D;
+            this.DevicesList.BackColor = Color.Transparent;
+            this.DevicesList.Borders.AllColor = Color.Silver;
+            this.DevicesList.Borders.BottomColor = Color.Silver;
+            this.DevicesList.Borders.LeftColor = Color.Silver;
+            this.DevicesList.Borders.RightColor = Color.Silver;
+            this.DevicesList.Borders.TopColor = Color.Silver;
+            this.DevicesList.Location = new Point(33, 79);
+            this.DevicesList.Name = "DevicesList";
+            this.DevicesList.ScrollBarWidth = 12;
+            this.DevicesList.Size = new Size(580, 368);
+            this.DevicesList.TabIndex = 7;
+            this.DevicesList.Text = "dSkinListBox1";
+            this.DevicesList.Value = 0D;
             // 
             // FrmSearchWifi
             // 
@@ -357,7 +357,7 @@ namespace Torvanix.App
             this.Controls.Add(this.B_Cancel);
             this.Controls.Add(this.B_SelectOK);
             this.Controls.Add(this.B_SearchAgain);
-            this.Controls.Add(this.DeivesList);
+            this.Controls.Add(this.DevicesList);
             this.Controls.Add(this.PanelTitle);
             this.DoubleClickMaximized = false;
             this.DragChangeBackImage = false;
@@ -390,7 +390,7 @@ namespace Torvanix.App
             this.FormClosing += new FormClosingEventHandler(this.FrmSearchWifi_FormClosing);
             this.PanelTitle.ResumeLayout(false);
             this.PanelTitle.PerformLayout();
-            ((ISupportInitialize)(this.DeivesList)).EndInit();
+            ((ISupportInitialize)(this.DevicesList)).EndInit();
             this.ResumeLayout(false);
         }
     }

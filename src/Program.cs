@@ -12,7 +12,7 @@ namespace Torvanix.App
         [STAThread]
         static void Main()
         {
-            LanguageSet set = LanguageSet.Intance.Open();
+            LanguageSet set = LanguageSet.Instance.Open();
             I18N.DeserializeFromFile(set.ListLanguage[set.SelectIndex].Path);
 
             Application.EnableVisualStyles();

@@ -37,7 +37,7 @@ namespace Torvanix.App.Tests
             WhenShown<T>(f =>
             {
                 bool back = Pump(() => Find<DSkinButton>(f, "B_SearchAgain").Enabled);
-                RadioButton[] items = Find<DSkinListBox>(f, "DeivesList").Items.Cast<RadioButton>().ToArray();
+                RadioButton[] items = Find<DSkinListBox>(f, "DevicesList").Items.Cast<RadioButton>().ToArray();
                 result = Tuple.Create(items.Select(r => r.Text).ToArray(), back);
                 if (items.Length > 0) items[0].Checked = true;
                 Click(f, "B_SelectOK");

@@ -18,7 +18,7 @@ namespace Torvanix.App.Tests
         public LanguageTests()
         {
             CopyLanguage();
-            LanguageSet.Intance.Open();
+            LanguageSet.Instance.Open();
         }
 
         public void Dispose()
@@ -83,7 +83,7 @@ namespace Torvanix.App.Tests
             ShowLanguages(main, (f, items) => Click(f, "B_SelectOK"));
 
             Assert.Equal("未选择语言", told());
-            Assert.Equal(0, LanguageSet.Intance.Open().SelectIndex);
+            Assert.Equal(0, LanguageSet.Instance.Open().SelectIndex);
         }
 
         [Fact]
@@ -97,7 +97,7 @@ namespace Torvanix.App.Tests
                 Click(f, "dSkinButton1");
             });
             Assert.Equal("Deutsch", added.Last().Text);
-            Assert.Equal("Language/de.lang", LanguageSet.Intance.Open().ListLanguage.Last().Path);
+            Assert.Equal("Language/de.lang", LanguageSet.Instance.Open().ListLanguage.Last().Path);
 
             // Deleting the checked entry also drops the choice, so OK saves nothing.
             Func<string> told = AnswerMessage(DialogResult.Cancel);
@@ -110,8 +110,8 @@ namespace Torvanix.App.Tests
             });
             Assert.Equal(new[] { "中文", "英语" }, deleted.Select(r => r.Text));
             Assert.Equal("未选择语言", told());
-            Assert.Equal(0, LanguageSet.Intance.Open().SelectIndex);
-            Assert.Equal(2, LanguageSet.Intance.Open().ListLanguage.Count);
+            Assert.Equal(0, LanguageSet.Instance.Open().SelectIndex);
+            Assert.Equal(2, LanguageSet.Instance.Open().ListLanguage.Count);
         }
 
         [Fact]

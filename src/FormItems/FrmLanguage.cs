@@ -33,8 +33,8 @@ namespace Torvanix.App.FormItems
 
             string Tmp = string.Empty;
             // Open swaps the singleton for the object read from the file, so any list fetched from
-            // Intance before this call belongs to the old instance.
-            LanguageSet Set = LanguageSet.Intance.Open();
+            // Instance before this call belongs to the old instance.
+            LanguageSet Set = LanguageSet.Instance.Open();
             for (int i = 0; i < Set.ListLanguage.Count; i++)
             {
                 // An empty translation falls back to the stored raw name, so a pack added without
@@ -86,8 +86,8 @@ namespace Torvanix.App.FormItems
         {
             if (SelectIndex >= 0)
             {
-                LanguageSet.Intance.SelectIndex = SelectIndex;
-                LanguageSet.Intance.Save();
+                LanguageSet.Instance.SelectIndex = SelectIndex;
+                LanguageSet.Instance.Save();
 
                 frmMain.Invoke(new Action(() =>
                 {
@@ -146,11 +146,11 @@ namespace Torvanix.App.FormItems
             if (!String.IsNullOrEmpty(this.TxtLanguageName.Text) && !String.IsNullOrEmpty(this.TxtLanguagePacketName.Text))
             {
                 //添加新语言包路径，和语言包名
-                LanguageSet.Intance.ListLanguage.Add(new Language() { Name = this.TxtLanguageName.Text, Path = string.Format("Language/{0}",this.TxtLanguagePacketName.Text) });
+                LanguageSet.Instance.ListLanguage.Add(new Language() { Name = this.TxtLanguageName.Text, Path = string.Format("Language/{0}",this.TxtLanguagePacketName.Text) });
                 //界面更新
-                LanguageSet.Intance.Save();
+                LanguageSet.Instance.Save();
                 string Tmp = string.Empty;
-                List<Language> Languages = LanguageSet.Intance.ListLanguage;
+                List<Language> Languages = LanguageSet.Instance.ListLanguage;
                 // The list is cleared before refilling so that every tag matches the new index.
                 this.LanguageList.Items.Clear();
                 for (int i = 0; i < Languages.Count; i++)
@@ -187,15 +187,15 @@ namespace Torvanix.App.FormItems
             {
                 // Matching is on the raw stored name and takes the first hit, so with duplicate
                 // names only the earliest entry is removed.
-                int index = LanguageSet.Intance.ListLanguage.FindIndex(m => m.Name == this.TxtLanguageName.Text);
-                Language element = index >= 0 ? LanguageSet.Intance.ListLanguage[index] : null;
+                int index = LanguageSet.Instance.ListLanguage.FindIndex(m => m.Name == this.TxtLanguageName.Text);
+                Language element = index >= 0 ? LanguageSet.Instance.ListLanguage[index] : null;
                 // When no name matches, element is null, this is false, and nothing changes.
-                if (LanguageSet.Intance.ListLanguage.Contains(element))
+                if (LanguageSet.Instance.ListLanguage.Contains(element))
                 {
-                    LanguageSet.Intance.ListLanguage.Remove(element);
+                    LanguageSet.Instance.ListLanguage.Remove(element);
                     //界面更新
                     string Tmp = string.Empty;
-                    List<Language> Languages = LanguageSet.Intance.ListLanguage;
+                    List<Language> Languages = LanguageSet.Instance.ListLanguage;
                     this.LanguageList.Items.Clear();
                     for (int i = 0; i < Languages.Count; i++)
                     {
@@ -211,11 +211,11 @@ namespace Torvanix.App.FormItems
                     // Removing the chosen entry or one before it shifts indices. For example, with
                     // index 2 chosen, removing index 1 would point at a different language, so the
                     // choice falls back to the first entry.
-                    if (LanguageSet.Intance.SelectIndex >= index)
+                    if (LanguageSet.Instance.SelectIndex >= index)
                     {
-                        LanguageSet.Intance.SelectIndex = 0;
+                        LanguageSet.Instance.SelectIndex = 0;
                     }
-                    LanguageSet.Intance.Save();
+                    LanguageSet.Instance.Save();
                 }
             }
         }
@@ -244,7 +244,7 @@ namespace Torvanix.App.FormItems
             this.Path = "Language/";
         }
 
-        public static LanguageSet Intance
+        public static LanguageSet Instance
         {
             get
             {

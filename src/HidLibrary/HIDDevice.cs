@@ -84,7 +84,7 @@ namespace Torvanix.HidLibrary
         /// <summary>
         /// 开始读取设备，每收到一帧（去掉报告号）引发 OnDeviceReceived
         /// </summary>
-        public void Intance(HIDDevice device)
+        public void Instance(HIDDevice device)
         {
             device.Reading = device.UseAsyncReads;
             if (device.Reading)
@@ -123,7 +123,7 @@ namespace Torvanix.HidLibrary
                 Stream = Open();
                 if (Reading)
                 {
-                    Intance(this);
+                    Instance(this);
                 }
             }
             else
