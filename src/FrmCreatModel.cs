@@ -96,9 +96,8 @@ namespace Torvanix.App
                         KeyValuePair<string, ModelItem> dic =frmMain.M_ProjectItem.ModelSet.FirstOrDefault(m=>m.Key== frmMain.M_ModelItem.ModelItemName);
                         // The key is the name, so renaming moves the same ModelItem to a new key
                         // instead of editing it in place.
-                        ModelItem newMode = dic.Value;
                         frmMain.M_ProjectItem.ModelSet.Remove(dic.Key);
-                        frmMain.M_ProjectItem.ModelSet.Add(TxtFileName.Text, newMode);
+                        frmMain.M_ProjectItem.ModelSet.Add(TxtFileName.Text, dic.Value);
 
                         // Keeps the current model's own name equal to its new key.
                         frmMain.M_ModelItem.ModelItemName = TxtFileName.Text;
@@ -118,7 +117,7 @@ namespace Torvanix.App
                     {
                         ModelItem item;
                         frmMain.M_ProjectItem.ModelSet.TryGetValue(frmMain.M_ModelItem.ModelItemName, out item);
-                        frmMain.M_ProjectItem.ModelSet.Add(string.Format("{0}", this.TxtFileName.Text), new ModelItem { ModelItemName = this.TxtFileName.Text, ModelValues = item.ModelValues.Select(m => (byte[])m.Clone()).ToArray() });
+                        frmMain.M_ProjectItem.ModelSet.Add(this.TxtFileName.Text, new ModelItem { ModelItemName = this.TxtFileName.Text, ModelValues = item.ModelValues.Select(m => (byte[])m.Clone()).ToArray() });
 
                         frmMain.ModelCopyName = this.TxtFileName.Text;
                         //关闭页面

@@ -37,12 +37,12 @@ namespace Torvanix.App
             {
                 this.frmMain.Invoke(new Action(() =>
                 {
-                    LabTxt.Text = I18N._("正在下载第") + string.Format("{0}", index) + I18N._("个时间段");
+                    LabTxt.Text = I18N._("正在下载第") + index + I18N._("个时间段");
                     SetLoadTxtLocation();
                 }));
                 // Slot 48 is the last one, so the spinner gives way to the success icon. A
                 // non-numeric index throws here.
-                if (Convert.ToInt16(index)==48)
+                if (Convert.ToInt16(index)==Project.ModelItem.PeriodCount)
                 {
                     // Sleeps the calling thread, so the slot-48 text stays on screen briefly
                     // before the success text replaces it.

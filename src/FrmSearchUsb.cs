@@ -63,7 +63,7 @@ namespace Torvanix.App
                     int Count = 0;
                     UsbHidDevice.GetUsbHidDevice.ListHidDevice.ForEach(m =>
                     {
-                        DSkin.DirectUI.DuiRadioButton DuiRadioButton = DuiRadioButtonItem($"{m.Product}");
+                        DSkin.DirectUI.DuiRadioButton DuiRadioButton = DuiRadioButtonItem(m.Product);
                         // Count starts at 0 and follows list order, so the first device gets Tag
                         // 0, the second Tag 1, and so on.
                         DuiRadioButton.Tag = Count++;

@@ -52,7 +52,7 @@ namespace Torvanix.App
             var searchDelegate = new SearchDelegate(UdpHelper.Instance.SendBroadcast);
             // The broadcast runs on a thread-pool thread through BeginInvoke, so the window stays
             // responsive. CallBackSearch also runs on that pool thread.
-            var result = searchDelegate.BeginInvoke(Protocol_Wifi.SearchDevice(), CallBackSearch, null);
+            searchDelegate.BeginInvoke(Protocol_Wifi.SearchDevice(), CallBackSearch, null);
         }
 
         private void CallBackSearch(IAsyncResult result)
@@ -82,8 +82,7 @@ namespace Torvanix.App
 
                     // Item text is "<label>-<mac>". DuiRadioButton_Changed takes the part
                     // after the first '-', so the translated label must not contain '-'.
-                    var dui = DuiRadioButtonItem(I18N._("WIFI名称") + string.Format("-{0}", macStr)) as DuiRadioButton;
-                    DevicesList.Items.Add(dui);
+                    DevicesList.Items.Add(DuiRadioButtonItem(I18N._("WIFI名称") + string.Format("-{0}", macStr)));
                 }));
             }
             else

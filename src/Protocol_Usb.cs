@@ -120,7 +120,7 @@ namespace Torvanix.App
 
             byte[] bytes = new byte[MaxBuff];
             //55 AA06020008
-            byte[] Header = new byte[] { 0x55, 0xAA, 0x06, 0x02, 0x00, (byte)(value.Length) };
+            byte[] Header = new byte[] { Header_One, Header_Two, 0x06, 0x02, 0x00, (byte)(value.Length) };
             // Length is in byte 5 and value starts at byte 6. value must be at most 57 bytes to
             // end before the checksum byte; at 58 its last byte is overwritten by the checksum,
             // and longer arrays throw.

@@ -275,9 +275,7 @@ namespace Torvanix.App.FormItems
             // FileMode.Create truncates an existing file, so each save rewrites the whole set.
             using (FileStream fs = new FileStream(Path + "LanguageSet.lang", FileMode.Create))
             {
-                var b = new DataContractSerializer(typeof(LanguageSet));
-                b.WriteObject(fs, LanguageSet._LanguageSet);
-                fs.Close();
+                new DataContractSerializer(typeof(LanguageSet)).WriteObject(fs, LanguageSet._LanguageSet);
             }
         }
 
@@ -290,8 +288,7 @@ namespace Torvanix.App.FormItems
             {
                 using (FileStream fs = new FileStream((Path + "LanguageSet.lang"), FileMode.Open))
                 {
-                    var b = new DataContractSerializer(typeof(LanguageSet));
-                    LanguageSet._LanguageSet = b.ReadObject(fs) as LanguageSet;
+                    LanguageSet._LanguageSet = new DataContractSerializer(typeof(LanguageSet)).ReadObject(fs) as LanguageSet;
                 }
                 return LanguageSet._LanguageSet;
             }
